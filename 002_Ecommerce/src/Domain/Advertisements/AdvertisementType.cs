@@ -1,0 +1,7 @@
+namespace Domain.Advertisements
+{
+    public enum AdvertisementType
+    {
+        Contest
+    }
+}

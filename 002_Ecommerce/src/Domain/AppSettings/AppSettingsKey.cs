@@ -1,0 +1,7 @@
+namespace Domain.AppSettings
+{
+    public enum AppSettingsKey
+    {
+        TermsOfService
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain.AppSettings
+{
+    public interface IAppSettingsRepository
+    {
+        string AppSettingsGetByKey(AppSettingsKey appSettingsKey, string languageCode);
+    }
+}

@@ -1,0 +1,12 @@
+namespace Domain.Base
+{
+    public class Entity
+    {
+        public Entity(string id)
+        {
+            Id = id;
+        }
+
+        public string Id { get; set; }
+    }
+}

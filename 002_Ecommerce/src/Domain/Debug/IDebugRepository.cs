@@ -1,0 +1,7 @@
+namespace Domain.Debug
+{
+    public interface IDebugRepository
+    {
+        string Ping();
+    }
+}

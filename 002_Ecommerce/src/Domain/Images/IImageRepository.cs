@@ -1,0 +1,7 @@
+namespace Domain.Images
+{
+    public interface IImageRepository
+    {
+        ImageView ImageGetById(string id, ImageSize imageSize);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain.Images
+{
+    public enum ImageType
+    {
+        ExtraLarge
+    }
+}

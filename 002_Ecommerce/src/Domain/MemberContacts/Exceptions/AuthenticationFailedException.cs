@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.MemberContacts.Exceptions
+{
+    public class AuthenticationFailedException : Exception
+    {
+        public AuthenticationFailedException(string message) : base(message)
+        {
+        }
+    }
+}

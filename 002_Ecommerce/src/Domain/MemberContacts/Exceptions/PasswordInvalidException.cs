@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.MemberContacts.Exceptions
+{
+    public class PasswordInvalidException : Exception
+    {
+        public PasswordInvalidException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.MemberContacts.Exceptions
+{
+    public class PasswordOldInvalidException : Exception
+    {
+        public PasswordOldInvalidException(string message) : base(message)
+        {
+        }
+    }
+}

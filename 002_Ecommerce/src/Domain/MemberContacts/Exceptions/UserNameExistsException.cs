@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.MemberContacts.Exceptions
+{
+    public class UserNameExistsException : Exception
+    {
+        public UserNameExistsException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.MemberContacts.Exceptions
+{
+    public class UserNameInvalidException : Exception
+    {
+        public UserNameInvalidException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.MemberContacts.Exceptions
+{
+    public class UserNotLoggedInException : Exception
+    {
+        public UserNotLoggedInException(string message) : base(message)
+        {
+        }
+    }
+}

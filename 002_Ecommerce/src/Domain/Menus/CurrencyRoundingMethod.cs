@@ -1,0 +1,7 @@
+namespace Domain.Menus
+{
+    public enum CurrencyRoundingMethod
+    {
+        ROUND_HALF_UP
+    }
+}

@@ -1,0 +1,8 @@
+namespace Domain.Menus
+{
+    public class DealLineItem
+    {
+        public MenuItem DealLineMenuItem { get; set; }
+        public decimal PriceAdjustment { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain.Menus
+{
+    public interface IMenuRepository
+    {
+        MobileMenu GetMobileMenu();
+    }
+}

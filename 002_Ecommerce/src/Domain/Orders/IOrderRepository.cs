@@ -1,0 +1,7 @@
+namespace Domain.Orders
+{
+    public interface IOrderRepository
+    {
+        OrderQueue OrderSave(OrderQueue orderQueue);
+    }
+}
