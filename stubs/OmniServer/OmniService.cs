@@ -4,9 +4,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
+using Domain.AppSettings;
+using LSOmni.Contracts.Data;
 using LSOmni.Contracts.Data.Loyalty;
 using LSOmniServicePCL;
 using Microsoft.AspNetCore.Http;
+using SkiaSharp;
 
 namespace OmniServer
 {
@@ -26,7 +29,7 @@ namespace OmniServer
             {
                 lock (data)
                 {
-                    return Results.Json(Call(method, arguments), Loyalty.JsonOptions);
+                    return Results.Content(JsonSerializer.Serialize(Call(method, arguments), Loyalty.JsonOptions), "application/json");
                 }
             }
             catch (LSOmniException ex)
@@ -38,19 +41,31 @@ namespace OmniServer
         object Call(string method, JsonElement arguments)
         {
             string Text(string name) => arguments.GetProperty(name).GetString();
-            Contact ContactArgument() => arguments.GetProperty("contact").Deserialize<Contact>(Loyalty.JsonOptions);
+            T Argument<T>(string name) => arguments.GetProperty(name).Deserialize<T>(Loyalty.JsonOptions);
 
             return method switch
             {
                 "Ping" => "PONG",
                 "Login" => Login(Text("userName"), Text("password")),
-                "ContactCreate" => ContactCreate(ContactArgument()),
-                "ContactUpdate" => ContactUpdate(ContactArgument()),
+                "ContactCreate" => ContactCreate(Argument<Contact>("contact")),
+                "ContactUpdate" => ContactUpdate(Argument<Contact>("contact")),
                 "ContactGetById" => WithOffers(FindContact(Text("contactId"))),
                 "ContactGetPointBalance" => FindContact(Text("contactId")).Account.PointBalance,
                 "ChangePassword" => ChangePassword(Text("userName"), Text("newPassword"), Text("oldPassword")),
                 "ForgotPasswordForDevice" => ForgotPassword(Text("userName")),
                 "ResetPassword" => ResetPassword(Text("userName"), Text("resetCode"), Text("newPassword")),
+                "AdvertisementsGetById" => data.Advertisements.Where(a => a.Id == Text("id")).SelectMany(a => a.Advertisements).ToList(),
+                "AppSettingsGetByKey" => data.AppSettings.FirstOrDefault(a => a.Key == Argument<AppSettingsKey>("key")
+                                                                             && a.LanguageCode == Text("languageCode"))?.Text,
+                "ImageGetById" => ImageGetById(Text("id"), Argument<ImageSize>("imageSize")),
+                "MenusGetAll" => data.MobileMenu,
+                "StoresGetAll" => data.Stores,
+                "StoreGetById" => data.Stores.FirstOrDefault(s => s.Id == Text("storeId")),
+                "StoresGetbyItemInStock" => StoresGetbyItemInStock(Text("itemId"), Text("variantId"), Argument<double>("latitude"),
+                                                                   Argument<double>("longitude"), Argument<double>("maxDistance"),
+                                                                   Argument<int>("maxNumberOfStores")),
+                "PublishedOffersGetByCardId" => OffersOfCard(Text("cardId"), Text("itemId")),
+                "OrderQueueSave" => OrderQueueSave(Argument<OrderQueue>("orderQueue")),
                 _ => throw new LSOmniException(StatusCode.Error, "Unknown method " + method)
             };
         }
@@ -123,6 +138,70 @@ namespace OmniServer
             return true;
         }
 
+        // The stored image scaled to fit the size asked for.
+        ImageView ImageGetById(string id, ImageSize imageSize)
+        {
+            var image = data.Images.FirstOrDefault(i => i.Id == id);
+            if (image == null)
+            {
+                return null;
+            }
+            using (var bitmap = SKBitmap.Decode(Convert.FromBase64String(image.Image)))
+            {
+                var scale = Math.Min((double)imageSize.Width / bitmap.Width, (double)imageSize.Height / bitmap.Height);
+                var size = new SKImageInfo(Math.Max(1, (int)Math.Round(bitmap.Width * scale)), Math.Max(1, (int)Math.Round(bitmap.Height * scale)));
+                using (var resized = bitmap.Resize(size, new SKSamplingOptions(SKFilterMode.Linear)))
+                using (var png = resized.Encode(SKEncodedImageFormat.Png, 100))
+                {
+                    return new ImageView
+                    {
+                        Id = image.Id,
+                        DisplayOrder = image.DisplayOrder,
+                        Location = image.Location,
+                        LocationType = image.LocationType,
+                        AvgColor = image.AvgColor,
+                        Format = "png",
+                        Image = Convert.ToBase64String(png.ToArray()),
+                        ImgSize = new ImageSize(size.Width, size.Height)
+                    };
+                }
+            }
+        }
+
+        // The stores that hold the item (and the variant, where one is given) within maxDistance km, nearest first.
+        List<Store> StoresGetbyItemInStock(string itemId, string variantId, double latitude, double longitude,
+                                           double maxDistance, int maxNumberOfStores)
+        {
+            var holding = data.Stock.Where(s => s.ItemId == itemId && s.Quantity > 0
+                                                && (string.IsNullOrEmpty(variantId) || s.VariantId == variantId))
+                                    .Select(s => s.StoreId).ToList();
+            return data.Stores.Where(s => holding.Contains(s.Id))
+                              .Select(s => new { Store = s, Distance = DistanceKm(latitude, longitude, s.Latitude, s.Longitude) })
+                              .Where(s => s.Distance <= maxDistance)
+                              .OrderBy(s => s.Distance)
+                              .Take(maxNumberOfStores)
+                              .Select(s => s.Store).ToList();
+        }
+
+        // Great-circle distance on a sphere of the earth's mean radius.
+        static double DistanceKm(double latitude1, double longitude1, double latitude2, double longitude2)
+        {
+            double Radians(double degrees) => degrees * Math.PI / 180;
+            var a = Math.Pow(Math.Sin(Radians(latitude2 - latitude1) / 2), 2)
+                    + Math.Cos(Radians(latitude1)) * Math.Cos(Radians(latitude2)) * Math.Pow(Math.Sin(Radians(longitude2 - longitude1) / 2), 2);
+            return 2 * 6371 * Math.Asin(Math.Sqrt(a));
+        }
+
+        OrderQueue OrderQueueSave(OrderQueue orderQueue)
+        {
+            orderQueue.Guid = Guid.NewGuid().ToString();
+            orderQueue.Id = (data.Orders.Count + 1).ToString();
+            orderQueue.DateCreated = DateTime.Now;
+            orderQueue.DateLastModified = orderQueue.DateCreated;
+            data.Orders.Add(orderQueue);
+            return orderQueue;
+        }
+
         Contact WithOffers(Contact contact)
         {
             contact.PublishedOffers = OffersOfCard(contact.Card.Id, string.Empty);
@@ -158,6 +237,13 @@ namespace OmniServer
         public List<Contact> Contacts { get; set; } = new List<Contact>();
         public List<Scheme> Schemes { get; set; } = new List<Scheme>();
         public List<OfferRecord> Offers { get; set; } = new List<OfferRecord>();
+        public List<AdvertisementGroup> Advertisements { get; set; } = new List<AdvertisementGroup>();
+        public List<AppSetting> AppSettings { get; set; } = new List<AppSetting>();
+        public List<ImageView> Images { get; set; } = new List<ImageView>();
+        public LSOmni.Contracts.Data.Loyalty.Menu.MobileMenu MobileMenu { get; set; }
+        public List<Store> Stores { get; set; } = new List<Store>();
+        public List<StockLine> Stock { get; set; } = new List<StockLine>();
+        public List<OrderQueue> Orders { get; set; } = new List<OrderQueue>();
     }
 
     // An offer with the cards it is published to and the items it covers.
@@ -166,5 +252,28 @@ namespace OmniServer
         public List<string> CardIds { get; set; } = new List<string>();
         public List<string> ItemIds { get; set; } = new List<string>();
         public PublishedOffer Offer { get; set; }
+    }
+
+    // The adverts stored under one id.
+    class AdvertisementGroup
+    {
+        public string Id { get; set; }
+        public List<Advertisement> Advertisements { get; set; } = new List<Advertisement>();
+    }
+
+    class AppSetting
+    {
+        public AppSettingsKey Key { get; set; }
+        public string LanguageCode { get; set; }
+        public string Text { get; set; }
+    }
+
+    // How much of an item, or of one of its variants, a store holds.
+    class StockLine
+    {
+        public string StoreId { get; set; }
+        public string ItemId { get; set; }
+        public string VariantId { get; set; }
+        public decimal Quantity { get; set; }
     }
 }
