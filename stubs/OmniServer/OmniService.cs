@@ -46,7 +46,7 @@ namespace OmniServer
             return method switch
             {
                 "Ping" => "PONG",
-                "Login" => Login(Text("userName"), Text("password")),
+                "Login" => Login(Text("userName"), Text("password"), Text("deviceId")),
                 "ContactCreate" => ContactCreate(Argument<Contact>("contact")),
                 "ContactUpdate" => ContactUpdate(Argument<Contact>("contact")),
                 "ContactGetById" => WithOffers(FindContact(Text("contactId"))),
@@ -70,12 +70,17 @@ namespace OmniServer
             };
         }
 
-        Contact Login(string userName, string password)
+        // Signing in binds the member to the device it signs in on.
+        Contact Login(string userName, string password, string deviceId)
         {
             var contact = FindUser(userName);
             if (contact.Password != password)
             {
                 throw new LSOmniException(StatusCode.EmailAndPasswordInvalid, "Wrong user name or password");
+            }
+            if (contact.Device?.Id != deviceId)
+            {
+                contact.Device = new Device(deviceId);
             }
             return WithOffers(contact);
         }

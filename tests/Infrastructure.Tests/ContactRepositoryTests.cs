@@ -39,6 +39,7 @@ namespace Infrastructure.Tests
             Assert.Equal("Member", created.Account.Scheme.Description);
             Assert.Equal(created.Id, signedIn.Id);
             Assert.Equal("New", signedIn.FirstName);
+            Assert.Equal("test-device", signedIn.Device.Id);
         }
 
         [Fact]

@@ -32,7 +32,8 @@ namespace Infrastructure.Tests
         public void MenuWithGroupsItemsAndCurrency()
         {
             Assert.Equal("Main menu", menu.Description);
-            Assert.Equal(new[] { "Espresso", "Coffee", "Breakfast" }, menu.MenuNodes.Select(n => n.Description));
+            Assert.Equal(new[] { "Espresso", "Coffee", "Breakfast", "Sweets" }, menu.MenuNodes.Select(n => n.Description));
+            Assert.Equal("Croissant", ((MenuGroupNode)((MenuGroupNode)menu.MenuNodes[3]).MenuNodes[0]).MenuNodes[0].Description);
             Assert.Equal(2.50m, espresso.Price);
             Assert.Equal(new[] { "Milk", "Sugar", "I102" }, latte.Ingredients.Select(i => i.Item.Description));
             Assert.Equal("Oat milk", latte.RecipeLines[0].ProductModifierGroups[0].ProductModifiers[0].Item.Description);

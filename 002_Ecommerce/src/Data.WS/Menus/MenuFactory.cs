@@ -60,7 +60,7 @@ namespace Infrastructure.Data.WS.Menus
                     CreateGroupNode(mNodeChild, menuGroupNode.MenuNodes, domainMenu);
                 }
             }
-            if (menuNode.Lines.Count != 0 && (!menuNode.ITN))
+            if (menuGroupNode.MenuNodes.Count != 0)
             {
                 domainMNodes.Add(menuGroupNode);
             }
