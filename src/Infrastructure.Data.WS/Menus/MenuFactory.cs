@@ -46,7 +46,7 @@ namespace Infrastructure.Data.WS.Menus
             var menuGroupNode = new Domain.Menus.MenuGroupNode(menuNode.Id);
             menuGroupNode.Description = menuNode.Des;
             menuGroupNode.DisplayOrder = menuNode.Ord;
-            menuGroupNode.Image = MapToImageViews(menuNode.Img);
+            menuGroupNode.Image = MapToImageView(menuNode.Img);
             menuGroupNode.MenuNodes = new List<MenuNode>();
 
             if (menuNode.Lines.Count != 0 && (!menuNode.ITN))
@@ -66,9 +66,9 @@ namespace Infrastructure.Data.WS.Menus
             }
         }
 
-        void CreateItemNode(List<LSOmni.Contracts.Data.Loyalty.Menu.MenuNodeLine> MenuNodesLine, List<MenuNode> domainMNodes, Domain.Menus.Menu domainMenu)
+        void CreateItemNode(List<LSOmni.Contracts.Data.Loyalty.Menu.MenuNodeLine> menuNodeLines, List<MenuNode> domainMNodes, Domain.Menus.Menu domainMenu)
         {
-            foreach (LSOmni.Contracts.Data.Loyalty.Menu.MenuNodeLine childNode in MenuNodesLine)
+            foreach (LSOmni.Contracts.Data.Loyalty.Menu.MenuNodeLine childNode in menuNodeLines)
             {
                 var menuItemNode = new Domain.Menus.MenuItemNode(childNode.Id);
 
@@ -124,11 +124,11 @@ namespace Infrastructure.Data.WS.Menus
                 dealLineMenu.DefaultItemId = item.DItId;
                 if (item.Img != null && item.Img.Count > 0)
                 {
-                    dealLineMenu.Image = MapToImageViews(item.Img[0]);
+                    dealLineMenu.Image = MapToImageView(item.Img[0]);
                 }
 
                 dealLineMenu.DealLineItems = GetDealLineItems(item.Id, item.DIts);
-                dealLineMenu.DealModifierGroups = GetDealModiferGroup(item.Id, item.DMG);
+                dealLineMenu.DealModifierGroups = GetDealModifierGroups(item.Id, item.DMG);
 
                 dealLines.Add(dealLineMenu);
             }
@@ -151,18 +151,18 @@ namespace Infrastructure.Data.WS.Menus
             return dealLineItems;
         }
 
-        List<DealModifierGroup> GetDealModiferGroup(string idIn, List<LSOmni.Contracts.Data.Loyalty.Menu.DealModifierGroup> dmgWs)
+        List<DealModifierGroup> GetDealModifierGroups(string idIn, List<LSOmni.Contracts.Data.Loyalty.Menu.DealModifierGroup> dmgWs)
         {
             var dealModifierGroups = new List<DealModifierGroup>();
             foreach (var dmgItem in dmgWs)
             {
-                DealModifierGroup dealMG = GetDealModifer(dmgItem.Id);
+                DealModifierGroup dealMG = GetDealModifierGroup(dmgItem.Id);
                 dealModifierGroups.Add(dealMG);
             }
             return dealModifierGroups;
         }
 
-        DealModifierGroup GetDealModifer(string idIn)
+        DealModifierGroup GetDealModifierGroup(string idIn)
         {
             var dealMG = new DealModifierGroup();
             dealMG.DealModifiers = new List<DealModifier>();
@@ -222,21 +222,21 @@ namespace Infrastructure.Data.WS.Menus
             return recipeInMenu;
         }
         
-        List<ProductModifierGroup> GetProdModGroup(string idIn, List<string> pgmIds)
+        List<ProductModifierGroup> GetProdModGroup(string idIn, List<string> pmgIds)
         {
             var productMG = new List<ProductModifierGroup>();
-            foreach (string pgmId in pgmIds)
+            foreach (string pmgId in pmgIds)
             {
-                LSOmni.Contracts.Data.Loyalty.Menu.ProductModifierGroup pgm = MobileMenu.ProductModifierGroups.FirstOrDefault(i => i.Id == pgmId);
-                if (pgm != null)
+                LSOmni.Contracts.Data.Loyalty.Menu.ProductModifierGroup pmg = MobileMenu.ProductModifierGroups.FirstOrDefault(i => i.Id == pmgId);
+                if (pmg != null)
                 {
-                    var prodModGroup = new ProductModifierGroup(pgm.Id);
+                    var prodModGroup = new ProductModifierGroup(pmg.Id);
                     prodModGroup.ProductModifiers = new List<ProductModifier>();
-                    prodModGroup.Description = pgm.Des;
-                    prodModGroup.MaxSelection = pgm.MaxS;
-                    prodModGroup.MinSelection = pgm.MinS;
-                    prodModGroup.RequiredSelection = pgm.RqS;
-                    foreach (LSOmni.Contracts.Data.Loyalty.Menu.ProductModifier prodItem in pgm.PM)
+                    prodModGroup.Description = pmg.Des;
+                    prodModGroup.MaxSelection = pmg.MaxS;
+                    prodModGroup.MinSelection = pmg.MinS;
+                    prodModGroup.RequiredSelection = pmg.RqS;
+                    foreach (LSOmni.Contracts.Data.Loyalty.Menu.ProductModifier prodItem in pmg.PM)
                     {
                         var prodMods = new ProductModifier(prodItem.Id)
                         {
@@ -403,7 +403,7 @@ namespace Infrastructure.Data.WS.Menus
             return imageViewList;
         }
 
-        ImageView MapToImageViews(LSOmni.Contracts.Data.ImageView iv)
+        ImageView MapToImageView(LSOmni.Contracts.Data.ImageView iv)
         {
             if (iv == null)
             {
