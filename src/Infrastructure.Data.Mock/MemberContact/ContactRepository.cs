@@ -39,10 +39,7 @@ namespace Infrastructure.Data.Mock.MemberContact
 		private Contact CreateContact()
 		{
 			Thread.Sleep(3000);
-			Contact contact = new Contact("1") { UserName = "member@mail.example", Email = "member@mail.example", Account = new Account("") { PointBalance = points++  }  };
-
-			
-			return contact;
+			return new Contact("1") { UserName = "member@mail.example", Email = "member@mail.example", Account = new Account("") { PointBalance = points++  }  };
 		}
 
 		public long ContactGetPointBalance(string contactId)

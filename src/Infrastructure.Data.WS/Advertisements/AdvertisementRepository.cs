@@ -15,8 +15,7 @@ namespace Infrastructure.Data.WS.Advertisements
                 Loyalty ws = new Loyalty();
                 AdvertisementFactory adFactory = new AdvertisementFactory();
                 List<Advertisement> result = new List<Advertisement>();
-                var adves = ws.AdvertisementsGetById(id, contactId);
-                foreach(var ad in adves)
+                foreach(var ad in ws.AdvertisementsGetById(id, contactId))
                 {
                     result.Add(adFactory.BuildEntity(ad));
                 }

@@ -17,9 +17,8 @@ namespace Infrastructure.Data.WS.Base
         {
             Exception exToThrow = null; 
 
-            if (ex is LSOmniException)
+            if (ex is LSOmniException sEx)
             {
-                LSOmniException sEx = ((LSOmniException)ex);
                 switch (sEx.StatusCode)
                 {
                     case StatusCode.AccessNotAllowed:

@@ -71,8 +71,7 @@ namespace Infrastructure.Data.WS.MemberContact
             {
                 Loyalty ws = new Loyalty();
                 ContactFactory contactFactory = new ContactFactory();
-                LSOmni.Contracts.Data.Loyalty.Contact contact = ws.Login(userName, password, deviceId);
-                return contactFactory.BuildEntity(contact);
+                return contactFactory.BuildEntity(ws.Login(userName, password, deviceId));
             }
             catch (Exception ex)
             {

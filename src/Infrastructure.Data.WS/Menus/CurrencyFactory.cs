@@ -7,7 +7,7 @@ namespace Infrastructure.Data.WS.Menus
     {
         public Currency BuildEntity(LSOmni.Contracts.Data.Loyalty.Currency currency)
         {
-            var newCurrency = new Currency(currency.Id)
+            return new Currency(currency.Id)
             {
                 DecimalPlaces = currency.DecimalPlaces,
                 DecimalSeparator = currency.DecimalSeparator,
@@ -18,7 +18,6 @@ namespace Infrastructure.Data.WS.Menus
                 Symbol = currency.Symbol,
                 ThousandSeparator = currency.ThousandSeparator
             };
-            return newCurrency;
         }
     }
 }

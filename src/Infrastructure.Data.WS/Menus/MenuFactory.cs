@@ -156,8 +156,7 @@ namespace Infrastructure.Data.WS.Menus
             var dealModifierGroups = new List<DealModifierGroup>();
             foreach (var dmgItem in dmgWs)
             {
-                DealModifierGroup dealMG = GetDealModifierGroup(dmgItem.Id);
-                dealModifierGroups.Add(dealMG);
+                dealModifierGroups.Add(GetDealModifierGroup(dmgItem.Id));
             }
             return dealModifierGroups;
         }
@@ -410,8 +409,7 @@ namespace Infrastructure.Data.WS.Menus
                 return null;
             }
 
-            var imageFactory = new ImageFactory();
-            return imageFactory.BuildEntity(iv);
+            return new ImageFactory().BuildEntity(iv);
         }
     }
 }

@@ -36,10 +36,8 @@ namespace Infrastructure.Data.WS.Stores
 
             foreach (LSOmni.Contracts.Data.Loyalty.StoreHours storeHoursWs in store.StoreHours)
             {
-                var dayStart = storeHoursWs.OpenFrom;
-                var dayEnd = storeHoursWs.OpenTo;
                 var domainStoreHours = new Domain.Stores.StoreHours(storeHoursWs.DayOfWeek, storeHoursWs.NameOfDay,
-                                                                    dayStart, dayEnd)
+                                                                    storeHoursWs.OpenFrom, storeHoursWs.OpenTo)
                 {
                     Description = storeHoursWs.Description,
                     StoreHourType = storeHoursWs.StoreHourtype
@@ -50,9 +48,7 @@ namespace Infrastructure.Data.WS.Stores
 
             foreach (LSOmni.Contracts.Data.Loyalty.StoreServices service in store.StoreServices)
             {
-                var domainStoreServices = new Domain.Stores.StoreServices(service.Description, service.StoreServiceType);
-
-                newStore.StoreServices.Add(domainStoreServices);
+                newStore.StoreServices.Add(new Domain.Stores.StoreServices(service.Description, service.StoreServiceType));
             }
 
             newStore.CreatedDateTime = DateTime.Now;
